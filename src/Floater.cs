@@ -65,19 +65,19 @@ namespace FloatingSizePopup
     {
         public override void Initialize(System.ComponentModel.IComponent component)
         {
-            floatingSizePopupD = component as FloatingSizePopup;          
+            _popup = component as FloatingSizePopup;          
             base.Initialize(component);
            // Components that are not a FloatingSizePopup get only the base designer behaviour.
-           if (floatingSizePopupD != null)
+           if (_popup != null)
             {
                 EnableDragDrop(true);
                 // This exposes ContentPanel to the designer under the name "tableLayoutPanel1" so
                 // its inner layout can be edited.
-                EnableDesignMode(floatingSizePopupD.ContentPanel, "tableLayoutPanel1");
+                EnableDesignMode(_popup.ContentPanel, "tableLayoutPanel1");
             }
         }
         
-        FloatingSizePopup floatingSizePopupD;
+        FloatingSizePopup _popup;
     }
     #endregion
 }
