@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 namespace FloatingSizePopup
 {
-    #region Floater                                                 ===================================
+    #region Floater
     [DesignTimeVisible(false)]
     internal sealed class Floater : ToolStripDropDown
     {
@@ -50,8 +50,6 @@ namespace FloatingSizePopup
         {
             base.Dispose(disposing);
         }       
-
-        // ============================================ Methods ============================================
 
         public new void Close()
         {
