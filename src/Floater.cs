@@ -35,7 +35,6 @@ namespace FloatingSizePopup
             Location = screenStartLocation;
             _host = new ToolStripControlHost(content);
             PopupContent = content;
-            Location = screenStartLocation;
             // These bounds let Size follow the content up to 9999 pixels each way.
             this.MinimumSize = new Size(0, 0);
             this.MaximumSize = new Size(9999, 9999);
