@@ -20,8 +20,8 @@ namespace FloatingSizePopup
             ResizeRedraw = true;
             this.DropShadowEnabled = false;
             BackColor = Color.Transparent;
-            this.Padding = new Padding(0, 0, 0, 0);
-            this.Margin = new Padding(0, 0, 0, 0);
+            this.Padding = Padding.Empty;
+            this.Margin = Padding.Empty;
             this.Renderer = new BorderlessRenderer();
             // The drop-down stays open until Close is called.
             this.AutoClose = false;
@@ -36,7 +36,7 @@ namespace FloatingSizePopup
             _host = new ToolStripControlHost(content);
             PopupContent = content;
             // These bounds let Size follow the content up to 9999 pixels each way.
-            this.MinimumSize = new Size(0, 0);
+            this.MinimumSize = Size.Empty;
             this.MaximumSize = new Size(9999, 9999);
             Size = content.Size;
             Items.Add(_host);
